@@ -116,7 +116,7 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
@@ -190,7 +190,7 @@ namespace Obsalin
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
                         string[] codeSplit = FilterPhoneInitial.Text.Split(
-                            "橼橹橾橰橻橰", StringSplitOptions.None);
+                            new[] { "橼橹橾橰橻橰" }, StringSplitOptions.None);
 
                         List<string> pf = new List<string>();
                         foreach (string c in codeSplit)

@@ -1,0 +1,24 @@
+/*
+ * The UI texts, in plain English; Current is the set the forms show.
+ */
+namespace Obsalin
+{
+    public class CT
+    {
+        public static CT Current { get; set; } = new CT();
+
+        public string Options { get; set; } = "Options";
+        public string Filters { get; set; } = "Filters";
+        public string Login { get; set; } = "Login";
+        public string Username { get; set; } = "Username";
+        public string Password { get; set; } = "Password";
+        public string IsSaveOnlyHasPhone { get; set; } = "Save only leads that have a phone";
+        public string Interval { get; set; } = "Interval";
+        public string GetDetail { get; set; } = "Get detail";
+        public string NextPage { get; set; } = "Next page";
+        public string Seconds { get; set; } = "seconds";
+        public string FilterBlockedUrls { get; set; } = "Blocked URLs (comma separated)";
+        public string ResetDefault { get; set; } = "Reset to default";
+        public string PhoneInitial { get; set; } = " (phone initials)";
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * The site's user data, held by OlxUser.data.
+ */
+namespace Obsalin
+{
+    public class OlxUserData
+    {
+    }
+}
