@@ -160,7 +160,7 @@ namespace Obsalin
             LblOptions.Text = T.Options;
             IsSaveOnlyHasPhone.Text = T.IsSaveOnlyHasPhone;
             LblInterval.Text = T.Interval;
-            LblIntervalList.Text = T.GetDetail;
+            LblIntervalList.Text = T.GetList;
             LblIntervalNextPage.Text = T.NextPage;
             LblIntervalDetail.Text = T.GetDetail;
             LblSecond1.Text = T.Seconds;
