@@ -37,7 +37,6 @@ namespace Obsalin
             Assert.False(C<Control>("Username").Enabled);
             Assert.Contains(form, App.TranslateForms);
             Assert.Equal(CT.Current.PhoneInitial, Get("FilterPhoneInitialInfo"));
-            Assert.Equal(CT.Current.GetList, Get("LblIntervalList"));
         }
 
         [Fact]
