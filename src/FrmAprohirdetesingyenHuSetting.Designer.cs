@@ -64,7 +64,7 @@ namespace Obsalin
             Controls.Add(Tab1);
             Tab1.BringToFront();
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmAprohirdetesingyenHuSetting_Load;
             btnOK.Click += btnOK_Click;
             BtnReset.Click += BtnReset_Click;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

@@ -70,7 +70,7 @@ namespace Obsalin
             if (SdhInit == true) SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmAprohirdetesingyenHuSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
             SdhInit = true;
