@@ -208,7 +208,7 @@ namespace Obsalin
                 App.Debug(Message, "菊菁菜菚菔菓菁菂菧菨菨菨菨菨菨菨菨菨菨菨菩");
             }
 
-            FilterPhoneInitialInfo.Text = tmp + "" + CT.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = tmp + CT.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
